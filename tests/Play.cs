@@ -38,6 +38,15 @@ static class Play {
 		return GameObject.Find (button).GetComponent<tk2dButton> ().enabled;
 	}
 
+	// A repair level's end: next has slid in to (x, y), no stage is left live, and next loads the
+	// level after.
+	public static void NextLoads (int level, float x, float y) {
+		At ("next", x, y);
+		Assert.Equal ("flags:", Flags ());
+		Then ("tap next play");
+		Assert.Equal (level, Application.loadedLevel);
+	}
+
 	// The flags that are true, as the player's flags command prints them.
 	public static string Flags () {
 		return Then ("flags").Trim ();

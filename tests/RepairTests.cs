@@ -19,11 +19,7 @@ public class RepairTests {
 		Play.At ("pipes", 4.6f, -1.5f);
 		Assert.Null (Object.FindObjectOfType<s3_Drag1> ());
 		Assert.Contains ("sound nicesound played", output);
-		Play.At ("next", 3.8785f, -2.51f);
-		Assert.Equal ("flags:", Play.Flags ());
-
-		Play.Then ("tap next play");
-		Assert.Equal (4, Application.loadedLevel);
+		Play.NextLoads (4, 3.8785f, -2.51f);
 	}
 
 	[Fact]
@@ -40,11 +36,7 @@ public class RepairTests {
 		Play.At ("nut", 0.6f, -0.3f);
 		Play.At ("rench", 8.635f, -0.282f);
 		Assert.Contains ("sound renchsound played\nsound renchsound stopped\nsound wellsound played", output);
-		Play.At ("next", 3.2144f, -1.15f);
-		Assert.Equal ("flags:", Play.Flags ());
-
-		Play.Then ("tap next play");
-		Assert.Equal (5, Application.loadedLevel);
+		Play.NextLoads (5, 3.2144f, -1.15f);
 	}
 
 	[Fact]
@@ -63,11 +55,7 @@ public class RepairTests {
 		Play.At ("tile2", -10f, -2.26f);
 		Play.At ("tile1", -1.2f, -1.6f);
 		Assert.Contains ("ads: Unity ad shown\nsound yeee played", output);
-		Play.At ("next", 3.79f, -2.1f);
-		Assert.Equal ("flags:", Play.Flags ());
-
-		Play.Then ("tap next play");
-		Assert.Equal (6, Application.loadedLevel);
+		Play.NextLoads (6, 3.79f, -2.1f);
 	}
 
 	[Fact]
@@ -84,11 +72,7 @@ public class RepairTests {
 		Play.At ("nut4", -3.4487f, -1.2354f);
 		Play.At ("rench", -8.7287f, -1.2405f);
 		Assert.Contains ("sound nicesound played", output);
-		Play.At ("next", 3.6244f, -2.287f);
-		Assert.Equal ("flags:", Play.Flags ());
-
-		Play.Then ("tap next play");
-		Assert.Equal (7, Application.loadedLevel);
+		Play.NextLoads (7, 3.6244f, -2.287f);
 	}
 
 	[Fact]
