@@ -152,13 +152,13 @@ public class scene1 : MonoBehaviour {
 	/// </summary>
 	void play(){
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
-		ssdd();
+		clearFlags();
 		Application.LoadLevel(2);
 	}
 	
 	
 	
-	void ssdd(){
+	void clearFlags(){
 			GameManager.Instance.pos1 = false;
 			GameManager.Instance.pos2 = false;
 			GameManager.Instance.pos3 = false;			
@@ -169,33 +169,33 @@ public class scene1 : MonoBehaviour {
 	
 	
 	/// <summary>
-	/// fdf..fdf5 and car1..car4 are oncomplete targets: each puts a cloud or car back at its start
+	/// cloud1..cloud6 and car1..car4 are oncomplete targets: each puts a cloud or car back at its start
 	/// so the Update tweens loop it across the screen.
 	/// </summary>
-	void fdf(){
+	void cloud1(){
 		
 		GameObject.Find("cloud1").transform.localPosition = new Vector3(-12.37f, 2.26f, 0f);
 		
 	}
 	
-	void fdf1(){
+	void cloud2(){
 		
 		GameObject.Find("cloud2").transform.localPosition = new Vector3(-12.37f, 2.48f, 0f);
 		
 	}
-	void fdf2(){
+	void cloud3(){
 		GameObject.Find("cloud3").transform.localPosition = new Vector3(-12.37f, 2.01f, 0f);
 		
 	}
-	void fdf3(){
+	void cloud4(){
 		GameObject.Find("cloud4").transform.localPosition = new Vector3(-12.37f, 2.26f, 0f);
 		
 	}
-	void fdf4(){
+	void cloud5(){
 		GameObject.Find("cloud5").transform.localPosition = new Vector3(-12.37f, 2.26f, 0f);
 		
 	}
-	void fdf5(){
+	void cloud6(){
 		
 		GameObject.Find("cloud6").transform.localPosition = new Vector3(-12.37f, 2.53f, 0f);
 	}
@@ -225,12 +225,12 @@ public class scene1 : MonoBehaviour {
 		// given speed (1 for clouds, 4 for cars) until the callback resets it.
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
 		
-		iTween.MoveTo(GameObject.Find("cloud1"), iTween.Hash(  "x", 12.55f, "y", 2.26f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "fdf", "oncompletetarget", this.gameObject));
-		iTween.MoveTo(GameObject.Find("cloud2"), iTween.Hash(  "x", 12.55f, "y", 2.48f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "fdf1", "oncompletetarget", this.gameObject));
-		iTween.MoveTo(GameObject.Find("cloud3"), iTween.Hash(  "x", 12.55f, "y", 2.01f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "fdf2", "oncompletetarget", this.gameObject));
-		iTween.MoveTo(GameObject.Find("cloud4"), iTween.Hash(  "x", 12.55f, "y", 2.26f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "fdf3", "oncompletetarget", this.gameObject));
-		iTween.MoveTo(GameObject.Find("cloud5"), iTween.Hash(  "x", 12.55f, "y", 2.26f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "fdf4", "oncompletetarget", this.gameObject));
-		iTween.MoveTo(GameObject.Find("cloud6"), iTween.Hash(  "x", 12.55f, "y", 2.53f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "fdf5", "oncompletetarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("cloud1"), iTween.Hash(  "x", 12.55f, "y", 2.26f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "cloud1", "oncompletetarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("cloud2"), iTween.Hash(  "x", 12.55f, "y", 2.48f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "cloud2", "oncompletetarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("cloud3"), iTween.Hash(  "x", 12.55f, "y", 2.01f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "cloud3", "oncompletetarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("cloud4"), iTween.Hash(  "x", 12.55f, "y", 2.26f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "cloud4", "oncompletetarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("cloud5"), iTween.Hash(  "x", 12.55f, "y", 2.26f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "cloud5", "oncompletetarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("cloud6"), iTween.Hash(  "x", 12.55f, "y", 2.53f,  "time", 10.0f,"speed", 1.0f,"easeType", iTween.EaseType.linear ,"oncomplete", "cloud6", "oncompletetarget", this.gameObject));
 		
 		
 		iTween.MoveTo(GameObject.Find("car1"), iTween.Hash( "x", 14.5f, "y", -2.1749f,  "time", 10.0f,"speed", 4f,"easeType", iTween.EaseType.linear ,"oncomplete", "car1", "oncompletetarget", this.gameObject));

@@ -195,10 +195,10 @@ public class scene2 : MonoBehaviour {
         GameObject.Find("click").GetComponent<AudioSource>().Play();
 		// Flags are cleared before leaving, because GameManager.Instance keeps its values and a
 		// stale flag would skip stages the next time this scene is loaded.
-		ssdd();
+		clearFlags();
 		Application.LoadLevel(3);
 	}
-	void ssdd()
+	void clearFlags()
 	{
 		
 		GameManager.Instance.pos1=false;
@@ -212,31 +212,31 @@ public class scene2 : MonoBehaviour {
 	/// Cloud and car callbacks put each object back at its start x so the Update tweens carry it
 	/// across again.
 	/// </summary>
-	void fdf()
+	void cloud1()
 	{
 		GameObject.Find("cloud1").transform.localPosition= new Vector3(-12.37f,	2.26f,0);
 	}
 	
-	void fdf1()
+	void cloud2()
 	{
 		GameObject.Find("cloud2").transform.localPosition= new Vector3(-12.37f,	2.48f,0);
 	}
-	void fdf2()
+	void cloud3()
 	{
 		GameObject.Find("cloud3").transform.localPosition= new Vector3(-12.37f,	2.01f,0);
 	}
 	
-	void fdf3()
+	void cloud4()
 	{
 		GameObject.Find("cloud4").transform.localPosition= new Vector3(-12.37f,	2.26f,0);
 	}
 	
-	void fdf4()
+	void cloud5()
 	{
 		GameObject.Find("cloud5").transform.localPosition= new Vector3(-12.37f,	2.26f,0);
 	}
 
-	void fdf5()
+	void cloud6()
 	{
 		GameObject.Find("cloud6").transform.localPosition= new Vector3(-12.37f,	2.53f,0);
 	}
@@ -279,12 +279,12 @@ public class scene2 : MonoBehaviour {
 	
 		
 		
-		iTween.MoveTo(GameObject.Find("cloud1"),iTween.Hash("x",12.55f,"y", 2.26f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "fdf", "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("cloud2"),iTween.Hash("x",12.55f,"y", 2.48f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "fdf1", "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("cloud3"),iTween.Hash("x",12.55f,"y", 2.01f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "fdf2", "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("cloud4"),iTween.Hash("x",12.55f,"y", 2.26f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "fdf3", "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("cloud5"),iTween.Hash("x",12.55f,"y", 2.26f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "fdf4", "oncompletetarget", gameObject));
-		iTween.MoveTo(GameObject.Find("cloud6"),iTween.Hash("x",12.55f,"y", 2.53f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "fdf5", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("cloud1"),iTween.Hash("x",12.55f,"y", 2.26f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "cloud1", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("cloud2"),iTween.Hash("x",12.55f,"y", 2.48f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "cloud2", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("cloud3"),iTween.Hash("x",12.55f,"y", 2.01f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "cloud3", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("cloud4"),iTween.Hash("x",12.55f,"y", 2.26f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "cloud4", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("cloud5"),iTween.Hash("x",12.55f,"y", 2.26f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "cloud5", "oncompletetarget", gameObject));
+		iTween.MoveTo(GameObject.Find("cloud6"),iTween.Hash("x",12.55f,"y", 2.53f,"time",10,"speed",1, "easeType", iTween.EaseType.linear, "oncomplete", "cloud6", "oncompletetarget", gameObject));
 		
 		iTween.MoveTo(GameObject.Find("car1"),iTween.Hash("x",14.5f,"y", -2.1749f,"time",10,"speed",4, "easeType", iTween.EaseType.linear, "oncomplete", "car1", "oncompletetarget", gameObject));
 		iTween.MoveTo(GameObject.Find("car2"),iTween.Hash("x",14.5f,"y", -2.1749f,"time",10,"speed",4, "easeType", iTween.EaseType.linear, "oncomplete", "car2", "oncompletetarget", gameObject));
