@@ -98,7 +98,6 @@ public class scene6 : MonoBehaviour {
 
 		}
 
-		//step 1
 		public void step1 ()
 		{
 				// Moves the part into place and hands over to step2 when it lands; the looping
@@ -122,13 +121,11 @@ public class scene6 : MonoBehaviour {
 				GameManager.Instance.p1 = true;
 		}
 
-		//step 3
 		public void step3 ()
 		{
 
 				iTween.MoveTo (GameObject.Find ("rench"), iTween.Hash ("x", -2.7287f, "y", -2.25f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "step4", "oncompletetarget", gameObject));
 		}
-		//step 4
 		public void step4 ()
 		{
 				Debug.Log ("Rench 1 drag");
@@ -138,7 +135,6 @@ public class scene6 : MonoBehaviour {
 				GameManager.Instance.p2 = true;
 		}
 
-		//step 5 rench
 		public void step5 ()
 		{
 		
@@ -177,7 +173,6 @@ public class scene6 : MonoBehaviour {
 				GameManager.Instance.p3 = true;
 		}
 
-		//step 9 rench
 		public void step9 ()
 		{
 
@@ -211,7 +206,6 @@ public class scene6 : MonoBehaviour {
 				GameManager.Instance.p4 = true;
 		}
 
-		//step 13 rench
 		public void step13 ()
 		{
 		
@@ -242,7 +236,6 @@ public class scene6 : MonoBehaviour {
 				GameManager.Instance.p5 = true;
 		}
 
-		//step 17 rench
 		public void step17 ()
 		{
 		
@@ -308,7 +301,6 @@ public class scene6 : MonoBehaviour {
 				GameManager.Instance.p11 = true;
 		}
 
-		// step 23 nut 
 		public void step23 ()
 		{
 		
@@ -336,13 +328,11 @@ public class scene6 : MonoBehaviour {
 				GameManager.Instance.p9 = true;
 		}
 
-		//step 24 rench
 
 		public void step24 ()
 		{
 				iTween.MoveTo (GameObject.Find ("rench"), iTween.Hash ("x", -2.7287f, "y", -2.25f, "time", 1f, "easeType", iTween.EaseType.easeOutBounce, "oncomplete", "step25", "oncompletetarget", gameObject));
 		}
-		//step 25 renench
 
 		public void step25 ()
 		{
@@ -353,7 +343,6 @@ public class scene6 : MonoBehaviour {
 				GameManager.Instance.p10 = true;
 		}
 
-		//step 26 rench
 		public void step26 ()
 		{
 		

@@ -69,7 +69,6 @@ public class scene7 : MonoBehaviour {
 
 
 
-		// Start 1
 		public void step1 ()
 		{
 		
@@ -92,7 +91,6 @@ public class scene7 : MonoBehaviour {
 				GameManager.Instance.p1 = true;
 		}
 
-		//step 4 rench
 		public void step4 ()
 		{
 		
@@ -130,7 +128,6 @@ public class scene7 : MonoBehaviour {
 				GameManager.Instance.p2 = true;
 		}
 
-		//step 9 rench
 		public void step9 ()
 		{
 		
