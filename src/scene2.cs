@@ -25,7 +25,7 @@ public class scene2 : MonoBehaviour {
         // race button.
         GameManager.Instance.pos1=true;
 
-        GameObject.Find("left").transform.Rotate(new Vector3 (0,0,00));
+        GameObject.Find("left").transform.Rotate(new Vector3 (0,0,0));
 		iTween.RotateTo(GameObject.Find("left"), iTween.Hash("z",19, "loopType", iTween.LoopType.pingPong, "speed",20, "easeType", iTween.EaseType.linear));
 		
 		// The right object starts at z 15 so its ping-pong runs between 15 and -15, while the left
